@@ -153,6 +153,7 @@ namespace RouterRedial
             catch (Exception ex)
             {
                 MetroMessageBox.Show(this, ex.Message, StringTable.Get(4654), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
             }
             // The box is locked while running so the countdown restarts from the same value as the
             // timer period.

@@ -34,13 +34,15 @@ namespace RouterRedial.RouterClass
                 throw new Exception("errcode");
             }
             string pattern = "_root=(?<d>[0-9a-zA-Z]+);";
-            // The captured token is inserted between the host and "/api" in every later request,
-            // so LoginRouter must succeed before RouterIpv4 or Redial is called.
+            // The captured token is kept as the path segment "/TOKEN" between the host and "/api"
+            // in every later request, so LoginRouter must succeed before RouterIpv4 or Redial is
+            // called.
             this.URL_ROOT_PATH = Regex.Match(html, pattern).Groups["d"].Value;
             if (string.IsNullOrEmpty(this.URL_ROOT_PATH))
             {
                 throw new Exception("无法登录路由器");
             }
+            this.URL_ROOT_PATH = "/" + this.URL_ROOT_PATH;
         }
         public string GetIpv4()
         {
