@@ -80,15 +80,29 @@ namespace Fangsi.MetroFramework.Components
             }
         }
 
-        // Children that don't set their own colours take the form's; text boxes, combo boxes and
-        // the controls that a MetroStyleExtender marks get them set.
+        // Every control gets the theme's background. The text colour is set on the form, text
+        // boxes, combo boxes and the controls that a MetroStyleExtender marks; the others take
+        // it from their parent unless they set their own.
         private void Apply(Control control)
         {
-            if (control == owner || control is TextBoxBase || control is ComboBox || MetroStyleExtender.Marked(Container, control))
+            bool dark = theme == MetroThemeStyle.Dark;
+            Color back = dark ? Color.FromArgb(17, 17, 17) : Color.White;
+            Color fore = dark ? Color.FromArgb(204, 204, 204) : Color.Black;
+            bool setFore = control == owner || control is TextBoxBase || control is ComboBox || MetroStyleExtender.Marked(Container, control);
+            ToolStrip strip = control as ToolStrip;
+            if (strip != null)
             {
-                bool dark = theme == MetroThemeStyle.Dark;
-                control.BackColor = dark ? Color.FromArgb(17, 17, 17) : Color.White;
-                control.ForeColor = dark ? Color.FromArgb(204, 204, 204) : Color.Black;
+                // Under Mono a tool strip keeps its own colours, apart from Control's.
+                strip.BackColor = back;
+                if (setFore)
+                {
+                    strip.ForeColor = fore;
+                }
+            }
+            control.BackColor = back;
+            if (setFore)
+            {
+                control.ForeColor = fore;
             }
             foreach (Control child in control.Controls)
             {
