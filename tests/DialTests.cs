@@ -21,9 +21,9 @@ namespace RouterRedial.Tests
         {
             RouterHelper router = new RouterHelper(Modem, "secret");
             router.LoginRouter();
-            Assert.Equal("203.0.113.1", router.GetIpv4());
+            Assert.Equal("203.0.113.1", router.RouterIpv4());
             Assert.True(router.Redial(0));
-            Assert.Equal("203.0.113.2", router.GetIpv4());
+            Assert.Equal("203.0.113.2", router.RouterIpv4());
         }
 
         [Fact]
