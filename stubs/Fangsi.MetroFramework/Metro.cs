@@ -57,9 +57,11 @@ namespace Fangsi.MetroFramework.Components
             set { style = value; Apply(); }
         }
 
+        internal static readonly Color DefaultAccent = Color.FromArgb(0, 174, 219);
+
         internal Color AccentColor
         {
-            get { return style == MetroColorStyle.Default ? Color.FromArgb(0, 174, 219) : Color.FromName(style.ToString()); }
+            get { return style == MetroColorStyle.Default ? DefaultAccent : Color.FromName(style.ToString()); }
         }
 
         public void BeginInit()
@@ -112,7 +114,7 @@ namespace Fangsi.MetroFramework.Components
     }
 
     /// <summary>
-    /// Marks the plain controls that the style manager in the same container colours.
+    /// Marks the plain controls whose text the style manager in the same container colours too.
     /// </summary>
     public class MetroStyleExtender : Component
     {
@@ -152,7 +154,7 @@ namespace Fangsi.MetroFramework.Components
 
 namespace Fangsi.MetroFramework.Forms
 {
-    public enum MetroFormShadowType { None, Flat, DropShadow }
+    public enum MetroFormShadowType { None, DropShadow }
 
     /// <summary>
     /// A form with the title, the accent bar and BackImage drawn in its 60 pixel top margin.
@@ -183,7 +185,7 @@ namespace Fangsi.MetroFramework.Forms
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            Color accent = StyleManager == null ? Color.FromArgb(0, 174, 219) : StyleManager.AccentColor;
+            Color accent = StyleManager == null ? MetroStyleManager.DefaultAccent : StyleManager.AccentColor;
             using (SolidBrush brush = new SolidBrush(accent))
             {
                 e.Graphics.FillRectangle(brush, 0, 0, ClientSize.Width, 5);
