@@ -161,8 +161,6 @@ namespace Fangsi.MetroFramework.Forms
     /// </summary>
     public class MetroForm : Form
     {
-        private bool resizable = true;
-
         public MetroForm()
         {
             Padding = new Padding(20, 60, 20, 20);
@@ -178,8 +176,8 @@ namespace Fangsi.MetroFramework.Forms
 
         public bool Resizable
         {
-            get { return resizable; }
-            set { resizable = value; FormBorderStyle = value ? FormBorderStyle.Sizable : FormBorderStyle.FixedSingle; }
+            get { return FormBorderStyle == FormBorderStyle.Sizable; }
+            set { FormBorderStyle = value ? FormBorderStyle.Sizable : FormBorderStyle.FixedSingle; }
         }
 
         protected override void OnPaint(PaintEventArgs e)
