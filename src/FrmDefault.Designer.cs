@@ -18,6 +18,7 @@ namespace RouterRedial
 
         int Callnumber = 0;
         int Countdown = 0;
+        int Redialing = 0;
         iplog ipLog = new iplog();
         
 

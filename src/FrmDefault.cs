@@ -184,6 +184,12 @@ namespace RouterRedial
         /// </summary>
         private void startRedial(object o)
         {
+            // A tick that comes while the last round is still redialing is skipped, so rounds
+            // never drive the router at the same time.
+            if (Interlocked.Exchange(ref Redialing, 1) == 1)
+            {
+                return;
+            }
             try
             {
                 string tmpIp;
@@ -216,10 +222,17 @@ namespace RouterRedial
             }
             catch (Exception s)
             {
-                // A failure in any step stops both timers and resets the counter before the
-                // message is shown.
-                DisposeTimer();
-                MetroMessageBox.Show(this, s.Message.ToString(), StringTable.Get(4654), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                // A failure in any step stops both timers and resets the counter on the UI thread
+                // before the message is shown.
+                this.Invoke(new EventHandler(delegate
+                {
+                    DisposeTimer();
+                    MetroMessageBox.Show(this, s.Message.ToString(), StringTable.Get(4654), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }));
+            }
+            finally
+            {
+                Interlocked.Exchange(ref Redialing, 0);
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO;
-using System.Reflection;
+using System.Threading;
 using RouterRedial.Common;
 using RouterRedial.DAL;
 using Xunit;
@@ -49,10 +50,41 @@ namespace RouterRedial.Tests
         }
 
         [Fact]
-        public void CompanionIsPickedForThisMachinesAddressWidth()
+        public void StartPutsTheCompanionInPlaceAndKeepsItWhenTheCopyFails()
         {
-            MethodInfo detect = typeof(Setting).Assembly.GetType("RouterRedial.Program").GetMethod("Detect32or64", BindingFlags.NonPublic | BindingFlags.Static);
-            Assert.Equal(Environment.Is64BitOperatingSystem ? "64-bit" : "32-bit", detect.Invoke(null, null));
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+            {
+                File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
+            }
+            File.WriteAllText(Path.Combine(dir, "Redial.exe"), "old");
+            Start(dir);
+            Assert.Equal("old", File.ReadAllText(Path.Combine(dir, "Redial.exe")));
+
+            string companion = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "res", Environment.Is64BitOperatingSystem ? "Redial64.exe" : "Redial32.exe");
+            Directory.CreateDirectory(Path.Combine(dir, "res"));
+            File.Copy(companion, Path.Combine(dir, "res", Path.GetFileName(companion)));
+            File.Delete(Path.Combine(dir, "RouterRedial.db3"));
+            Start(dir);
+            Assert.Equal(File.ReadAllBytes(companion), File.ReadAllBytes(Path.Combine(dir, "Redial.exe")));
+            Directory.Delete(dir, true);
+        }
+
+        // Runs the program until it has made its database, which it does after putting the
+        // companion in place.
+        private static void Start(string dir)
+        {
+            Process program = Process.Start(new ProcessStartInfo("mono", "RouterRedial.exe") { WorkingDirectory = dir, UseShellExecute = false });
+            for (int i = 0; i < 300 && !File.Exists(Path.Combine(dir, "RouterRedial.db3")); i++)
+            {
+                Thread.Sleep(100);
+            }
+            if (!program.HasExited)
+            {
+                program.Kill();
+            }
+            program.WaitForExit();
         }
     }
 }
