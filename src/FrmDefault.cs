@@ -194,7 +194,10 @@ namespace RouterRedial
             {
                 string tmpIp;
                 SetWork(StringTable.Get(4850));
-                this.Invoke(new EventHandler(delegate { labIP.Text = router.GetIpv4(); }));
+                // The address is read on this thread, so a router that doesn't answer holds only
+                // this round and not the window.
+                tmpIp = router.GetIpv4();
+                this.Invoke(new EventHandler(delegate { labIP.Text = tmpIp; }));
                 // Keeps redialing until the new address is not in ipLog, or at once when the
                 // duplicate check box is cleared.
                 while (true)

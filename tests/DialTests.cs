@@ -195,5 +195,27 @@ namespace RouterRedial.Tests
             release.Dispose();
             Assert.Equal(1, rounds);
         }
+
+        [Fact]
+        public void AModemWithNoAddressHoldsTheRoundButNotTheWindow()
+        {
+            bool unbound = true;
+            Answer = path => unbound && path.EndsWith("wanlist") ? "{\"BindCount\":0}" : Reply(path, "{\"errcode\":0}");
+            FrmDefault form = Open("secret", () => { });
+            Button start = Get<Button>(form, "btnStart");
+            // The modem gets its address at 3 s; a message posted at 1 s tells whether the window
+            // still answered before that.
+            bool answered = false;
+            System.Threading.Timer post = new System.Threading.Timer(delegate { form.BeginInvoke(new Action(() => answered = unbound)); }, null, 1000, Timeout.Infinite);
+            System.Threading.Timer bind = new System.Threading.Timer(delegate { unbound = false; }, null, 3000, Timeout.Infinite);
+            start.PerformClick();
+            PumpUntil(() => Get<Control>(form, "labCallnumber").Text != "0", 10000);
+            start.PerformClick();
+            PumpUntil(() => Get<int>(form, "Redialing") == 0, 5000);
+            form.Close();
+            post.Dispose();
+            bind.Dispose();
+            Assert.True(answered);
+        }
     }
 }
