@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RouterRedial.Common;
 using System;
-using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using System.Threading;
 
@@ -16,8 +15,6 @@ namespace RouterRedial.RouterClass
         public RouterHelper(string _RouterIp, string _Password)
         {
             this.URL_ROOT_PATH = "";
-            this.RouterIp = "";
-            this.Password = "";
             this.RouterIp = _RouterIp;
             this.Password = _Password;
         }
@@ -83,11 +80,11 @@ namespace RouterRedial.RouterClass
         }
 
         /// <summary>
-        /// s is the pause in milliseconds between the wan_fix and wan_button calls. Every failure,
+        /// pause is the wait in milliseconds between the wan_fix and wan_button calls. Every failure,
         /// including a non-zero errcode, is rethrown as one generic exception, so the router's
         /// errmsg does not reach the caller and false is never returned.
         /// </summary>
-        public bool Redial(int s)
+        public bool Redial(int pause)
         {
             bool result;
             try
@@ -97,7 +94,7 @@ namespace RouterRedial.RouterClass
                 JObject jobject = JsonConvert.DeserializeObject<JObject>(html);
                 if ((int)jobject["errcode"] == 0)
                 {
-                    Thread.Sleep(s);
+                    Thread.Sleep(pause);
                     url = "http://" + this.RouterIp + this.URL_ROOT_PATH + "/api/my_network/wan_button";
                     html = HttpHelper.GetHtml(url);
                     jobject = JsonConvert.DeserializeObject<JObject>(html);
