@@ -223,14 +223,14 @@ namespace RouterRedial
                     labWork.Text = StringTable.Get(8152);
                 }));
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
                 // A failure in any step stops both timers and resets the counter on the UI thread
                 // before the message is shown.
                 this.Invoke(new EventHandler(delegate
                 {
                     DisposeTimer();
-                    MetroMessageBox.Show(this, s.Message.ToString(), StringTable.Get(4654), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MetroMessageBox.Show(this, ex.Message, StringTable.Get(4654), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }));
             }
             finally
@@ -265,7 +265,7 @@ namespace RouterRedial
                 Countdown--;
                 btnStart.Text = StringTable.Get(4810) + Countdown.ToString() + "(S)";
                 // With 30 the button shows 29 down to 0, and then the next tick shows 29 again.
-                if (!(Countdown > 0))
+                if (Countdown <= 0)
                 {
                     Countdown = Utils.StrToInt(txbTimeout.Text, 60);
                 }
